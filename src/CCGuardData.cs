@@ -991,6 +991,63 @@ namespace CodeGuard
             return result;
         }
 
+        public void saveApplications(List<CCGClasses.CApplication> applications)
+        {
+            try
+            {
+                if (Directory.Exists(Application.StartupPath + "\\Data\\"))
+                {
+                    XmlTextWriter xmlWriter = new XmlTextWriter(Application.StartupPath + "\\Data\\Applications.xml", null);
+
+                    xmlWriter.Formatting = Formatting.Indented;
+
+                    xmlWriter.WriteStartDocument();
+                    xmlWriter.WriteStartElement("Applications");
+
+                    for (int ctr = 0; ctr < applications.Count; ctr++)
+                    {
+                        xmlWriter.WriteStartElement("Application");
+
+                        xmlWriter.WriteStartElement("Name");
+                        xmlWriter.WriteString(applications[ctr].appName);
+                        xmlWriter.WriteEndElement();
+
+                        xmlWriter.WriteStartElement("ProjDir");
+                        xmlWriter.WriteString(applications[ctr].appProjDir);
+                        xmlWriter.WriteEndElement();
+
+                        xmlWriter.WriteStartElement("Keyword");
+                        xmlWriter.WriteString(applications[ctr].appKeyword);
+                        xmlWriter.WriteEndElement();
+
+                        xmlWriter.WriteStartElement("LimitType");
+                        xmlWriter.WriteString(applications[ctr].appLimitType);
+                        xmlWriter.WriteEndElement();
+
+                        xmlWriter.WriteStartElement("LimitUnits");
+                        xmlWriter.WriteString(applications[ctr].appLimitUnits);
+                        xmlWriter.WriteEndElement();
+
+                        xmlWriter.WriteStartElement("Level");
+                        xmlWriter.WriteString(applications[ctr].appLevel);
+                        xmlWriter.WriteEndElement();
+
+                        xmlWriter.WriteEndElement();
+                    }
+
+                    xmlWriter.WriteEndElement();
+                    xmlWriter.WriteEndDocument();
+                    xmlWriter.Flush();
+
+                    xmlWriter.Close();
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Problem saving applications file.  Error: " + ex.Message);
+            }
+        }
+
         public void saveMessageTemplates(List<CCGClasses.CMessageTemplates> templates) 
         {
             try

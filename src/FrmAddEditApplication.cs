@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.IO;
 using CCGClasses;
-using TSCodeGuard;
 using System.Diagnostics;
 
 namespace CodeGuard
