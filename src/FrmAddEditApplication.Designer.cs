@@ -94,6 +94,7 @@ namespace CodeGuard
             this.txtAppName.Size = new System.Drawing.Size(345, 20);
             this.txtAppName.TabIndex = 1;
             this.txtAppName.TextChanged += new System.EventHandler(this.txtAppName_TextChanged);
+            this.txtAppName.TextChanged += new System.EventHandler(this.cmbAppName_TextChanged);
             // 
             // optPro
             // 

@@ -358,7 +358,9 @@ namespace CodeGuard
                 try
                 {
                            // Creates or overwrites CGRK.cbi in the project folder with the key
-                           // last built by showInitKey.
+                           // of the values on the form now, built again here because not every
+                           // change of a limit rebuilds it.
+                           showInitKey();
                            StreamWriter tw = File.CreateText(filePath + @"\CGRK.cbi");
 
                            CCGuardData ccgClass = new CCGuardData();                           

@@ -45,21 +45,17 @@ namespace EnterpriseApplications.Tests
         }
 
         /// <summary>
-        /// Runs action and answers every message box it shows with answer. Returns their count.
+        /// Runs action while a timer hands each open form to onTick, so that a test can work the
+        /// dialogs that action shows.
         /// </summary>
-        protected static int Answering(DialogResult answer, Action action)
+        protected static void WithOpenForms(Action<Form> onTick, Action action)
         {
-            int shown = 0;
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (open.GetType().Name == "MessageBoxForm" && open.Visible && open.DialogResult == DialogResult.None)
-                    {
-                        shown++;
-                        open.DialogResult = answer;
-                    }
+                    onTick(open);
                 }
             };
             timer.Start();
@@ -72,7 +68,28 @@ namespace EnterpriseApplications.Tests
                 timer.Stop();
                 timer.Dispose();
             }
+        }
+
+        /// <summary>
+        /// Runs action and answers every message box it shows with answer. Returns their count.
+        /// </summary>
+        protected static int Answering(DialogResult answer, Action action)
+        {
+            int shown = 0;
+            WithOpenForms(open =>
+            {
+                if (IsMessageBox(open))
+                {
+                    shown++;
+                    open.DialogResult = answer;
+                }
+            }, action);
             return shown;
+        }
+
+        protected static bool IsMessageBox(Form open)
+        {
+            return open.GetType().Name == "MessageBoxForm" && open.Visible && open.DialogResult == DialogResult.None;
         }
     }
 }
