@@ -551,6 +551,7 @@ namespace CodeGuard
             this.tstripAddNew.Size = new System.Drawing.Size(23, 22);
             this.tstripAddNew.Text = "toolStripButton1";
             this.tstripAddNew.ToolTipText = "Create new report";
+            this.tstripAddNew.Click += new System.EventHandler(this.tstripAddNew_Click);
             // 
             // tstripDelete
             // 

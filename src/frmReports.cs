@@ -232,6 +232,13 @@ namespace CodeGuard
 
             for (Int32 x = 0; x < workcustomers.Count; x++)
             {
+                // "Trial" customers get no grid row, so they stay out of crlist too and each
+                // customer row's index is its index in crlist.
+                if (workcustomers[x].Name == "Trial")
+                {
+                    continue;
+                }
+
                 // This is the view customer report stuff...
                 if (optViewCustomers.Checked)
                 {
@@ -758,7 +765,7 @@ namespace CodeGuard
                     addr[cntr] = crlist[e.RowIndex].StateProvince + ", " + crlist[e.RowIndex].PostalCode;
                     cntr = cntr + 1;
                     addr[cntr] = crlist[e.RowIndex].Country;
-                    txtAddress.Lines = addr;
+                    txtAddress.Lines = addr.Select(line => line ?? "").ToArray();
                     txtPhone.Text = crlist[e.RowIndex].Phone;
                     txtEmail.Text = crlist[e.RowIndex].Email;
 
@@ -788,7 +795,7 @@ namespace CodeGuard
                             }
                         case "Trial Extension":
                             {
-                                lblExtensionUnits.Text = "Extension type:";
+                                lblExtensionUnits.Text = "Extension Units:";
                                 lblExtensionType.Visible = true;
                                 lblExtensionUnits.Visible = true;
                                 txtExtensionType.Visible = true;
@@ -809,6 +816,16 @@ namespace CodeGuard
         #endregion
 
         #region "Saved Reports"
+        /// <summary>
+        /// Starts a new, unsaved report: with no saved report loaded, the next save appends.
+        /// </summary>
+        private void tstripAddNew_Click(object sender, EventArgs e)
+        {
+            editindex = -1;
+            txtReportName.Text = "";
+            gridReports.Rows.Clear();
+        }
+
         /// <summary>
         /// Saves the current settings. A new report, or one whose name box no longer matches the
         /// selected combo entry, is appended as a new entry. Otherwise the loaded entry at
