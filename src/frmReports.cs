@@ -1081,6 +1081,7 @@ namespace CodeGuard
             }
             if (reports[editindex].ReportType == ReportTypes.SALES.ToString())
             {
+                optSales.Checked = true;
                 if (reports[editindex].SalesReportType == SalesReportTypes.ALL.ToString())
                 {
                     optAllProducts.Checked = true;

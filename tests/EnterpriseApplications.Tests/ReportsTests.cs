@@ -205,6 +205,8 @@ namespace EnterpriseApplications.Tests
             Control<ToolStripButton>("tstripAddNew").PerformClick();
             Assert.Equal("", Control<TextBox>("txtReportName").Text);
             Assert.Empty(Rows());
+            Check("optSales", "optByProducts");
+            CheckItem("chklstProducts", "Other");
             Control<TextBox>("txtReportName").Text = "Second";
             Answering(DialogResult.OK, Control<ToolStripDropDownButton>("tstripSave").PerformClick);
             Assert.Equal(new[] { "Mine", "Second" }, new CCGuardData().getReports().Select(report => report.Name));
@@ -212,6 +214,14 @@ namespace EnterpriseApplications.Tests
             Control<ComboBox>("cmbReports").SelectedIndex = 0;
             Assert.Equal(1, Answering(DialogResult.Yes, Control<ToolStripButton>("tstripDelete").PerformClick));
             Assert.Equal(new[] { "Second" }, new CCGuardData().getReports().Select(report => report.Name));
+
+            using (frmReports again = new frmReports())
+            {
+                again.Show();
+                Field<ComboBox>(again, "cmbReports").SelectedIndex = 0;
+                Assert.True(Field<RadioButton>(again, "optSales").Checked);
+                Assert.Equal(new object[] { "Other", "   -- Totals" }, Field<DataGridView>(again, "gridReports").Rows.Cast<DataGridViewRow>().Select(row => row.Cells[0].Value));
+            }
         }
 
         [Fact]
