@@ -23,7 +23,7 @@ namespace EnterpriseApplications.Tests
             Directory.CreateDirectory(DataDir);
         }
 
-        public void Dispose()
+        public virtual void Dispose()
         {
             Directory.Delete(DataDir, true);
         }

@@ -28,6 +28,12 @@ namespace EnterpriseApplications.Tests
             form.Show();
         }
 
+        public override void Dispose()
+        {
+            form.Dispose();
+            base.Dispose();
+        }
+
         static string App(string name)
         {
             return "<Application><Name>" + name + "</Name><ProjDir>/tmp</ProjDir><Keyword>ABCDEFGHIJKL</Keyword><LimitType>T</LimitType><LimitUnits>30</LimitUnits><Level>P</Level></Application>";
