@@ -99,6 +99,8 @@ namespace CodeGuard
             {
                 cmbYear.Items.Add(x);
             }
+            // The latest year is chosen at first, so By Year always has a year to run with.
+            cmbYear.SelectedIndex = cmbYear.Items.Count - 1;
 
             // Get payment types
             paytypes = new List<CPaymentTypes>();
@@ -1042,6 +1044,11 @@ namespace CodeGuard
                 if (reports[editindex].CustomerReportType == CustomerReportTypes.BY_PURCHASED_PRODUCTS.ToString())
                 {
                     optWhoPurchased.Checked = true;
+                    // Items checked for an earlier report are unchecked first.
+                    for (Int32 y = 0; y < chklstPurchasedProducts.Items.Count; y++)
+                    {
+                        chklstPurchasedProducts.SetItemChecked(y, false);
+                    }
                     // The list is null when the report was saved with another customer filter.
                     if (reports[editindex].PProducts != null)
                     {
@@ -1051,8 +1058,6 @@ namespace CodeGuard
                             {
                                 if (reports[editindex].PProducts[x] == chklstPurchasedProducts.Items[y].ToString())
                                 {
-                                    // Items are checked without first unchecking any, so items
-                                    // checked before stay checked.
                                     chklstPurchasedProducts.SetItemChecked(y, true);
                                     break;
                                 }
@@ -1063,6 +1068,10 @@ namespace CodeGuard
                 if (reports[editindex].CustomerReportType == CustomerReportTypes.BY_PAYMENT_TYPES.ToString())
                 {
                     optPaidUsing.Checked = true;
+                    for (Int32 y = 0; y < chklstPaidUsing.Items.Count; y++)
+                    {
+                        chklstPaidUsing.SetItemChecked(y, false);
+                    }
                     if (reports[editindex].PayTypes != null)
                     {
                         for (Int32 x = 0; x < reports[editindex].PayTypes.Count; x++)
@@ -1089,6 +1098,10 @@ namespace CodeGuard
                 if (reports[editindex].SalesReportType == SalesReportTypes.BY_PRODUCTS.ToString())
                 {
                     optByProducts.Checked = true;
+                    for (Int32 y = 0; y < chklstProducts.Items.Count; y++)
+                    {
+                        chklstProducts.SetItemChecked(y, false);
+                    }
                     if (reports[editindex].ByProducts != null)
                     {
                         for (Int32 x = 0; x < reports[editindex].ByProducts.Count; x++)
@@ -1252,6 +1265,7 @@ namespace CodeGuard
             // The whole text is drawn on one page at the top-left corner, and HasMorePages is
             // never set. Rows beyond the first page are not printed.
             e.Graphics.DrawString(PrintText, printFont, System.Drawing.Brushes.Black, 0, 0);
+            printFont.Dispose();
         }
         #endregion
 

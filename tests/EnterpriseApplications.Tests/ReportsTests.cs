@@ -128,9 +128,11 @@ namespace EnterpriseApplications.Tests
 
             Check("optAllCustomers", "optByYear");
             Control<TextBox>("txtContaining").Text = "";
-            Control<ComboBox>("cmbYear").SelectedItem = 2025;
             Run();
             Assert.Equal(new[] { "Bob", "Carol" }, Names());
+            Control<ComboBox>("cmbYear").SelectedItem = 2024;
+            Run();
+            Assert.Equal(new[] { "Alice" }, Names());
 
             Check("optBetween");
             Control<DateTimePicker>("dteFromDate").Value = new DateTime(2024, 1, 1);
@@ -227,6 +229,20 @@ namespace EnterpriseApplications.Tests
                 Field<ComboBox>(again, "cmbReports").SelectedIndex = 0;
                 Assert.True(Field<RadioButton>(again, "optSales").Checked);
                 Assert.Equal(new object[] { "Other", "   -- Totals" }, Field<DataGridView>(again, "gridReports").Rows.Cast<DataGridViewRow>().Select(row => row.Cells[0].Value));
+            }
+        }
+
+        [Fact]
+        public void LoadingASavedReportChecksOnlyItsOwnItems()
+        {
+            new CCGuardData().saveReports(new[] { "Demo", "Other" }.Select(product => new CReport { Name = product, TimeFrame = "ANY_TIME",
+                ReportType = "SALES", SalesReportType = "BY_PRODUCTS", ByProducts = new[] { product }.ToList() }).ToList());
+            using (frmReports again = new frmReports())
+            {
+                again.Show();
+                Field<ComboBox>(again, "cmbReports").SelectedIndex = 0;
+                Field<ComboBox>(again, "cmbReports").SelectedIndex = 1;
+                Assert.Equal(new object[] { "Other" }, Field<CheckedListBox>(again, "chklstProducts").CheckedItems.Cast<object>());
             }
         }
 
