@@ -17,11 +17,12 @@ namespace CodeGuard
 
             if (File.Exists(Application.StartupPath + "\\Data\\Customers.xml"))
             {
+                XmlReader xmlReader = null;
                 try
                 {
                     CCGClasses.CCustomer customer;
 
-                    XmlReader xmlReader = XmlReader.Create(Application.StartupPath + "\\Data\\Customers.xml");
+                    xmlReader = XmlReader.Create(Application.StartupPath + "\\Data\\Customers.xml");
 
                     string Name = "";
                     string XmlString = "";
@@ -132,6 +133,7 @@ namespace CodeGuard
                 }
                 catch (Exception ex)
                 {
+                    xmlReader?.Close();
                     MessageBox.Show("Error reading customer file! Error: " + ex.Message, "CodeGuard");
                 }
             }
@@ -145,11 +147,12 @@ namespace CodeGuard
 
             if (File.Exists(Application.StartupPath + "\\Data\\Applications.xml"))
             {
+                XmlReader xmlReader = null;
                 try
                 {
                     CCGClasses.CApplication app;
 
-                    XmlReader xmlReader = XmlReader.Create(Application.StartupPath + "\\Data\\Applications.xml");
+                    xmlReader = XmlReader.Create(Application.StartupPath + "\\Data\\Applications.xml");
 
                     string Name = "";
                     string XmlString = "";
@@ -218,6 +221,7 @@ namespace CodeGuard
                 }
                 catch (Exception ex)
                 {
+                    xmlReader?.Close();
                     MessageBox.Show("Error reading application file! Error: " + ex.Message, "CodeGuard");
                 }
             }
@@ -231,11 +235,12 @@ namespace CodeGuard
 
             if (File.Exists(Application.StartupPath + "\\Data\\MessageTemplates.xml"))
             {
+                XmlReader xmlReader = null;
                 try
                 {
                     CCGClasses.CMessageTemplates template;
 
-                    XmlReader xmlReader = XmlReader.Create(Application.StartupPath + "\\Data\\MessageTemplates.xml");
+                    xmlReader = XmlReader.Create(Application.StartupPath + "\\Data\\MessageTemplates.xml");
 
                     string Name = "";
                     string XmlString = "";
@@ -298,6 +303,7 @@ namespace CodeGuard
                 }
                 catch (Exception ex)
                 {
+                    xmlReader?.Close();
                     MessageBox.Show("Error reading message template file! Error: " + ex.Message, "CodeGuard");
                 }
             }
@@ -310,9 +316,10 @@ namespace CodeGuard
             var template = new CCGClasses.CMKTemplate();
             if (File.Exists(Application.StartupPath + "\\Data\\MKTemplate.xml"))
             {
+                XmlReader xmlReader = null;
                 try
                 {
-                    XmlReader xmlReader = XmlReader.Create(Application.StartupPath + "\\Data\\MKTemplate.xml");
+                    xmlReader = XmlReader.Create(Application.StartupPath + "\\Data\\MKTemplate.xml");
                     string Name = "";
                     string XmlString = "";
 
@@ -365,6 +372,7 @@ namespace CodeGuard
                 }
                 catch (Exception ex)
                 {
+                    xmlReader?.Close();
                     MessageBox.Show("Error reading multikey template file! Error: " + ex.Message, "CodeGuard");
                 }
             }
@@ -378,11 +386,12 @@ namespace CodeGuard
 
             if (File.Exists(Application.StartupPath + "\\Data\\PrintTemplates.xml"))
             {
+                XmlReader xmlReader = null;
                 try
                 {
                     CCGClasses.CPrintTemplates template;
 
-                    XmlReader xmlReader = XmlReader.Create(Application.StartupPath + "\\Data\\PrintTemplates.xml");
+                    xmlReader = XmlReader.Create(Application.StartupPath + "\\Data\\PrintTemplates.xml");
 
                     string Name = "";
                     string XmlString = "";
@@ -451,6 +460,7 @@ namespace CodeGuard
                 }
                 catch (Exception ex)
                 {
+                    xmlReader?.Close();
                     MessageBox.Show("Error reading print template file! Error: " + ex.Message, "CodeGuard");
                 }
             }
@@ -464,11 +474,12 @@ namespace CodeGuard
 
             if (File.Exists(Application.StartupPath + "\\Data\\PaymentTypes.xml"))
             {
+                XmlReader xmlReader = null;
                 try
                 {
                     CCGClasses.CPaymentTypes paymentType;
 
-                    XmlReader xmlReader = XmlReader.Create(Application.StartupPath + "\\Data\\PaymentTypes.xml");
+                    xmlReader = XmlReader.Create(Application.StartupPath + "\\Data\\PaymentTypes.xml");
 
                     string Name = "";
                     string XmlString = "";
@@ -531,6 +542,7 @@ namespace CodeGuard
                 }
                 catch (Exception ex)
                 {
+                    xmlReader?.Close();
                     MessageBox.Show("Error reading payment type file! Error: " + ex.Message, "CodeGuard");
                 }
             }
@@ -543,11 +555,12 @@ namespace CodeGuard
             var states = new List<CCGClasses.CState>();
             if (File.Exists(Application.StartupPath + "\\Data\\States.xml"))
             {
+                XmlReader xmlReader = null;
                 try
                 {
                     CCGClasses.CState state;
             
-                    XmlReader xmlReader = XmlReader.Create(Application.StartupPath + "\\Data\\States.xml");
+                    xmlReader = XmlReader.Create(Application.StartupPath + "\\Data\\States.xml");
 
                     string Name = "";
                     string XmlString = "";
@@ -604,6 +617,7 @@ namespace CodeGuard
                 }
                 catch (Exception ex)
                 {
+                    xmlReader?.Close();
                     MessageBox.Show("Error reading states file! Error: " + ex.Message, "CodeGuard");
                 }
             }
@@ -616,11 +630,12 @@ namespace CodeGuard
             var salesTax = new List<CCGClasses.CSalesTax>();
             if (File.Exists(Application.StartupPath + "\\Data\\SalesTaxSettings.xml"))
             {
+                XmlReader xmlReader = null;
                 try
                 {
                     CCGClasses.CSalesTax setting;
 
-                    XmlReader xmlReader = XmlReader.Create(Application.StartupPath + "\\Data\\SalesTaxSettings.xml");
+                    xmlReader = XmlReader.Create(Application.StartupPath + "\\Data\\SalesTaxSettings.xml");
 
                     string Name = "";
                     string XmlString = "";
@@ -677,6 +692,7 @@ namespace CodeGuard
                 }
                 catch (Exception ex)
                 {
+                    xmlReader?.Close();
                     MessageBox.Show("Error reading sales tax file! Error: " + ex.Message, "CodeGuard");
                 }
             }
@@ -690,11 +706,12 @@ namespace CodeGuard
 
             if (File.Exists(Application.StartupPath + "\\Data\\Reports.xml"))
             {
+                XmlReader xmlReader = null;
                 try
                 {
                     CCGClasses.CReport report;
 
-                    XmlReader xmlReader = XmlReader.Create(Application.StartupPath + "\\Data\\Reports.xml");
+                    xmlReader = XmlReader.Create(Application.StartupPath + "\\Data\\Reports.xml");
 
                     string Name = "";
                     string XmlString = "";
@@ -864,6 +881,7 @@ namespace CodeGuard
                 }
                 catch (Exception ex)
                 {
+                    xmlReader?.Close();
                     MessageBox.Show("Error reading reports file! Error: " + ex.Message, "CodeGuard");
                 }
             }
