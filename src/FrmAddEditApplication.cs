@@ -40,27 +40,27 @@ namespace CodeGuard
         private  void showInitKey()
         {
             //initkey attributes
-            string Gcod1 = string.Empty;
+            string initKey = string.Empty;
             // Stays 0 for a functional limit, so the count field becomes "000".
-            int days = 0;
+            int limitUnits = 0;
             string limType = string.Empty;
 
             // The key holds today's date, so the same inputs give a different key on another day.
             DateTime cDtTm = DateTime.Now;
 
-            int Gcod5, Gcod7, Gcod8;
-            Gcod5 = cDtTm.Month;
-            Gcod7 = cDtTm.Day;
-            Gcod8 = cDtTm.Year;
+            int month, day, year;
+            month = cDtTm.Month;
+            day = cDtTm.Day;
+            year = cDtTm.Year;
 
             if (optTimeLimit.Checked)
             {
                 // The "###" mask keeps this to at most three digits, so Int16 cannot overflow and
                 // the count fits the "000" field.
                 if (txtTimeLimit.Text != "")
-                    days = Convert.ToInt16(txtTimeLimit.Text);
+                    limitUnits = Convert.ToInt16(txtTimeLimit.Text);
                 else
-                    days = 30;
+                    limitUnits = 30;
 
                 limType = "T";
             }
@@ -68,9 +68,9 @@ namespace CodeGuard
             if (optUsesLimit.Checked)
             {
                 if (txtUsesLimit.Text != "")
-                    days = Convert.ToInt16(txtUsesLimit.Text);
+                    limitUnits = Convert.ToInt16(txtUsesLimit.Text);
                 else
-                    days = 10;
+                    limitUnits = 10;
 
                 limType = "U";
             }
@@ -82,55 +82,55 @@ namespace CodeGuard
 
             // Example on 7 March 2024, keyword ABCDEFGHIJKL, Professional, 30-day limit, name
             // "Demo": "0300ABCDEF20240007GHIJKL0000P030000IT04Demo05Trial".
-            Gcod1 = String.Format(Gcod5.ToString("00"));
-            Gcod1 += "00";
+            initKey = month.ToString("00");
+            initKey += "00";
 
             // If the keyword is not exactly 12 characters, both halves are left out and every
             // later field shifts left. saveFile refuses to write in that case.
             if (txtProtectionKeyword.Text.Length == 12)
             {     
-                Gcod1 += txtProtectionKeyword.Text.Substring(0, 6);
+                initKey += txtProtectionKeyword.Text.Substring(0, 6);
             }
 
             // "00" pads only to a minimum width, so a four-digit year gives four digits.
-            Gcod1 += String.Format(Gcod8.ToString("00"));
-            Gcod1 += "00";
-            Gcod1 += String.Format(Gcod7.ToString("00"));
+            initKey += year.ToString("00");
+            initKey += "00";
+            initKey += day.ToString("00");
 
             if (txtProtectionKeyword.Text.Length == 12)
             {
-                Gcod1 += txtProtectionKeyword.Text.Substring(6, 6); 
+                initKey += txtProtectionKeyword.Text.Substring(6, 6); 
             }
 
-            Gcod1 += "0000";
+            initKey += "0000";
 
             // The level radios share one group box, so at most one letter is added. None is added
             // if none is checked.
             if (optBasic.Checked)
-                Gcod1 += "B";
+                initKey += "B";
 
             if (optAdvanced.Checked)
-                Gcod1 += "A";
+                initKey += "A";
 
             if (optPro.Checked)
-                Gcod1 += "P";
+                initKey += "P";
 
-            Gcod1 += String.Format(days.ToString("000"));
-            Gcod1 += "000";
-            Gcod1 += "I";
-            Gcod1 += limType; //either T, U or F
+            initKey += limitUnits.ToString("000");
+            initKey += "000";
+            initKey += "I";
+            initKey += limType; //either T, U or F
             // The two-digit length prefix tells a reader of the key where the name ends. A name of
             // 100 or more characters would widen this field.
             int appLength = txtAppName.Text.Length;
-            Gcod1 += String.Format(appLength.ToString("00"));
-            Gcod1 += txtAppName.Text;
+            initKey += appLength.ToString("00");
+            initKey += txtAppName.Text;
             // "05" is the length of "Trial", written in the same length-then-text form as the
             // name.
-            Gcod1 += "05";
-            Gcod1 += "Trial";
+            initKey += "05";
+            initKey += "Trial";
 
             CCGuardData ccgdata = new CCGuardData();
-            txtRegKey.Text = ccgdata.GetShortKey("Trial", Gcod1);
+            txtRegKey.Text = ccgdata.GetShortKey("Trial", initKey);
         }
 
         private void btnDirectory_Click(object sender, EventArgs e)
@@ -362,8 +362,6 @@ namespace CodeGuard
                            // change of a limit rebuilds it.
                            showInitKey();
                            StreamWriter tw = File.CreateText(filePath + @"\CGRK.cbi");
-
-                           CCGuardData ccgClass = new CCGuardData();                           
 
                            tw.Write(txtRegKey.Text);
 
