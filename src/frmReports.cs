@@ -42,7 +42,6 @@ namespace CodeGuard
             gbxViewCustomers.Visible = false;
 
             //Get the application name
-            apps = new List<CApplication>();
             apps = cdata.getApplications();
 
             // Load checklist box for products
@@ -58,7 +57,6 @@ namespace CodeGuard
             Int32 lowyear = 0;
             Int32 highyear = 0;
 
-            customers = new List<CCustomer>();
             customers = cdata.getCustomers();
 
             for (int x = 0; x < customers.Count; x++)
@@ -103,7 +101,6 @@ namespace CodeGuard
             cmbYear.SelectedIndex = cmbYear.Items.Count - 1;
 
             // Get payment types
-            paytypes = new List<CPaymentTypes>();
             paytypes = cdata.getPaymentTypes();
 
 
@@ -115,7 +112,6 @@ namespace CodeGuard
             }
 
             // Load saved reports
-            reports = new List<CReport>();
             reports = cdata.getReports();
 
             cmbReports.Items.Clear();
@@ -141,7 +137,7 @@ namespace CodeGuard
             //Load grid appropriately
             gridReports.Rows.Clear();
             gridReports.AlternatingRowsDefaultCellStyle.BackColor = Color.LightGray;
-            List<CCustomer> allcustomers = new List<CCustomer>();
+            List<CCustomer> allcustomers;
             List<CCustomer> workcustomers = new List<CCustomer>();
 
             if (optViewCustomers.Checked)
@@ -313,7 +309,6 @@ namespace CodeGuard
             List<CPaymentTypes> ptypes;
             if (optViewCustomers.Checked)
             {
-                stax = new List<CSalesTax>();
                 stax = cdata.getSalesTaxInfo();
                 
                 // The running totals for the customer view use Single, while the sales view below
@@ -336,7 +331,6 @@ namespace CodeGuard
                     Single comm = 0f;
                     Single netrev =0f;
 
-                    ptypes = new List<CPaymentTypes>();
                     // Customers named "Trial" are left out of the grid rows and out of every
                     // total.
                     if (crlist[x].Name != "Trial")
@@ -454,9 +448,7 @@ namespace CodeGuard
             // Sales stuff
             if (optSales.Checked)
             {
-                stax = new List<CSalesTax>();
                 stax = cdata.getSalesTaxInfo();
-                ptypes = new List<CPaymentTypes>();
                 ptypes = cdata.getPaymentTypes();
 
                 if (optAllProducts.Checked)
@@ -840,7 +832,7 @@ namespace CodeGuard
             if (editindex == -1 || cmbReports.Text != txtReportName.Text)
             {
                 // This is a new report or a changed report!!!
-                List<CReport> reports = new List<CReport>();
+                List<CReport> reports;
 
                 // The stored list is read again so the append goes onto the saved data, not onto
                 // the form's copy.
@@ -983,7 +975,6 @@ namespace CodeGuard
             }
 
             // Reload the saved reports
-            reports = new List<CReport>();
             // The field is refreshed from storage so that editindex and the combo indexes refer to
             // the same saved list.
             reports = cdata.getReports();
@@ -1343,7 +1334,6 @@ namespace CodeGuard
                 reports.Remove(reports[editindex]);
                 cdata.saveReports(reports);
                 editindex = -1;
-                reports = new List<CReport>();
                 reports = cdata.getReports();
                 cmbReports.Items.Clear();
                 for (Int32 x = 0; x < reports.Count; x++)
